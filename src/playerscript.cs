@@ -29,7 +29,7 @@ public class playerscript : MonoBehaviour
         // the player's rotation.
         if(Physics.Raycast (transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), direction, out hit,  5f))
         {
-            if(hit.collider.tag == "fail")
+            if(hit.collider.tag == "fail" && Time.timeScale > 0)
             {
                 GameObject.FindWithTag("MainCamera").GetComponent<GameDialogs>().Dia_Failed();
                 controls.SetActive(false);
