@@ -24,10 +24,10 @@ public class playerscript : MonoBehaviour
     {
         //Front ray
         Vector3 direction = transform.TransformDirection(Vector3.forward);
-        Debug.DrawRay(transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), direction, Color.red);
+        Debug.DrawRay(transform.position + frontoffSets, direction, Color.red);
         // The ray reaches 5 units. The offset is added in world axes, while the direction follows
         // the player's rotation.
-        if(Physics.Raycast (transform.position + new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), direction, out hit,  5f))
+        if(Physics.Raycast (transform.position + frontoffSets, direction, out hit,  5f))
         {
             if(hit.collider.tag == "fail" && Time.timeScale > 0)
             {
@@ -43,7 +43,7 @@ public class playerscript : MonoBehaviour
                 // still started on every frame the ray meets the marker.
                 if(x==false)
                 {
-                    hur.gameObject.animation.Play();x=true;
+                    hur.animation.Play();x=true;
                 }
                 StartCoroutine("abc");
 

@@ -53,7 +53,6 @@ namespace UnityEngine
 		public Transform transform = new();
 		List<Component> components = new();
 		public GameObject(string tag) { this.tag = tag; all.Add(this); }
-		public GameObject gameObject => this;
 		public Animation animation => GetComponent<Animation>();
 		public void SetActive(bool value) => activeSelf = value;
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
