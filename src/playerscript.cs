@@ -15,10 +15,10 @@ public class playerscript : MonoBehaviour
     public GameObject hur;
     public GameObject stopMsg;
     public GameObject controls;
-	private bool x;
+	private bool hurPlayed;
 	void Start()
     {
-        x=false;
+        hurPlayed=false;
     }
     void Update ()
     {
@@ -39,13 +39,13 @@ public class playerscript : MonoBehaviour
             }
             if(hit.collider.tag=="w2")
             {
-                // x lets the animation play only on the first hit of w2. The coroutine below is
+                // hurPlayed lets the animation play only on the first hit of w2. The coroutine below is
                 // still started on every frame the ray meets the marker.
-                if(x==false)
+                if(hurPlayed==false)
                 {
-                    hur.animation.Play();x=true;
+                    hur.animation.Play();hurPlayed=true;
                 }
-                StartCoroutine("abc");
+                StartCoroutine("hideStopMsg");
 
             }
             if(hit.collider.tag == "t2")
@@ -55,7 +55,7 @@ public class playerscript : MonoBehaviour
         }
 	}
 
-    IEnumerator abc()
+    IEnumerator hideStopMsg()
     {
         // This wait counts scaled time, so it does not advance while Time.timeScale is 0.
         yield return new WaitForSeconds(3);
