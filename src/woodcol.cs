@@ -4,10 +4,10 @@ using System.Collections;
 public class woodcol : MonoBehaviour {
 
     private Camera cam;
-    private bool b;
+    private bool advertShown;
     void Start () {
         cam = GameObject.FindWithTag("MainCamera").GetComponent<Camera>();
-        b = false;
+        advertShown = false;
     }
 	
 	// Update is called once per frame
@@ -32,10 +32,10 @@ public class woodcol : MonoBehaviour {
         Time.timeScale = 0;
         Debug.Log("level failed");
         cam.GetComponent<GameDialogs>().Dia_Failed();
-        // b keeps the advert to one showing per object.
-        if (!b) {
+        // advertShown keeps the advert to one showing per object.
+        if (!advertShown) {
             AdNetwork.showChartboost ("Default");
-            b = true;
+            advertShown = true;
         }
     }
 }
